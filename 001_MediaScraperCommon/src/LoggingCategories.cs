@@ -1,0 +1,7 @@
+namespace MediaScraper.Common
+{
+    public enum LoggingCategories
+    {
+        Core
+    }
+}
