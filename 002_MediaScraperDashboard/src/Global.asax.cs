@@ -18,9 +18,9 @@ namespace MediaScraper.Dashboard
 			Database.SetInitializer(new DataContextSeedInitializer());
 
 
+			XmlConfigurator.Configure();
 			LogWriter.LogInfo(LoggingCategories.Core, "Application started.");
 			RouteTable.Routes.MapHubs();
-			XmlConfigurator.Configure();
 			AreaRegistration.RegisterAllAreas();
 			WebApiConfig.Register(GlobalConfiguration.Configuration);
 			FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);

@@ -21,7 +21,7 @@ namespace MediaScraper.Dashboard.Controllers
 		public ActionResult AgentConfig()
 		{
 			var model = new AgentConfigModel();
-			var root = XDocument.Load(Server.MapPath("Config/agents.xml"));
+			var root = XDocument.Load(Server.MapPath("~/Config/agents.xml"));
 			if (root.Root != null)
 			{
 				var agents = root.Root.Elements().Where(x => (string)x.Attribute("id") == "IMediaAgent");

@@ -32,7 +32,7 @@ namespace MediaScraper.Dashboard.Controllers
 				}
 			}
 			// Create a new partial view result.
-			var result = PartialView("_RecentActivities");
+			var result = PartialView("_RecentActivities", model);
 
 			// Return the result.
 			return result;

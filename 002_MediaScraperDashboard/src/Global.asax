@@ -1,0 +1,1 @@
+<%@ Application Inherits="MediaScraper.Dashboard.MvcApplication" Language="C#" %>
