@@ -51,7 +51,7 @@ namespace MediaScraper.Dashboard.Controllers
 			return PartialView("_AdapterConfig", model);
 		}
 
-		[System.Web.Http.HttpPost]
+		[HttpPost]
 		public ActionResult UpdateAdapterConfig(AdapterConfigModel model)
 		{
 			using (var context = new DataContext())
@@ -75,7 +75,7 @@ namespace MediaScraper.Dashboard.Controllers
 			return PartialView("_FolderConfig", model);
 		}
 
-		[System.Web.Http.HttpPost]
+		[HttpPost]
 		public ActionResult UpdateFolderConfig(FolderConfigModel model)
 		{
 			var b = Directory.Exists(model.DownloadFolder);
