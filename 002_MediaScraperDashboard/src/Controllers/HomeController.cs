@@ -31,11 +31,7 @@ namespace MediaScraper.Dashboard.Controllers
 					model.AddEntry(entry);
 				}
 			}
-			// Create a new partial view result.
-			var result = PartialView("_RecentActivities", model);
-
-			// Return the result.
-			return result;
+			return PartialView("_RecentActivities", model);
 		}
 
 		public ActionResult Start()
