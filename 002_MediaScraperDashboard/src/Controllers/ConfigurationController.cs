@@ -78,8 +78,7 @@ namespace MediaScraper.Dashboard.Controllers
 		[HttpPost]
 		public ActionResult UpdateFolderConfig(FolderConfigModel model)
 		{
-			var b = Directory.Exists(model.DownloadFolder);
-			if (b)
+			if (Directory.Exists(model.DownloadFolder))
 			{
 				using (var context = new DataContext())
 				{
